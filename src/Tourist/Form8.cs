@@ -93,7 +93,7 @@ namespace Tourist
 
                                     string strNewFileName = textBox1.Text + '_' + textBox2.Text + "_" + textBox5.Text + "_at_" + richTextBox1.Text.Replace('\\', '_') + "." + extension;
 
-                                    strPath = strPath + "\\" + strNewFileName;
+                                    strPath = Path.Combine(strPath, strNewFileName);
 
                                     fs1 = new FileStream(strPath, FileMode.Create);
 
