@@ -21,9 +21,9 @@ namespace Tourist
             locationTableAdapter lAdapter = new locationTableAdapter();
             DataSet1.ImageDataTable iTable = new DataSet1.ImageDataTable();
             ImageTableAdapter iAdapter = new ImageTableAdapter();
-            iAdapter.GetData();
+            iTable = iAdapter.GetData();
             foreach (DataSet1.ImageRow r in iTable.Rows)
-                richTextBox1.Text = r[1].ToString();
+                richTextBox1.Text = r[3].ToString();
                 
             
         }
