@@ -10,31 +10,32 @@ namespace Tourist
             InitializeComponent();
         }
 
-        private void Open(Form form)
+        // Leaves the menu for form, and closes the menu when form is closed.
+        internal static void Open(Form menu, Form form)
         {
-            this.Hide();
+            menu.Hide();
             form.ShowDialog();
-            this.Close();
+            menu.Close();
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
-            Open(new Form8());
+            Open(this, new Form8());
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            Open(new Form9());
+            Open(this, new Form9());
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
-            Open(new Form11());
+            Open(this, new Form11());
         }
 
         private void button4_Click(object sender, EventArgs e)
         {
-            Open(new Form6());
+            Open(this, new Form6());
         }
     }
 }

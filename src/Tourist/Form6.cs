@@ -12,16 +12,12 @@ namespace Tourist
 
         private void button1_Click(object sender, EventArgs e)
         {
-            this.Hide();
-            new Form10().ShowDialog();
-            this.Close();
+            Form2.Open(this, new Form10());
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            this.Hide();
-            new Form12().ShowDialog();
-            this.Close();
+            Form2.Open(this, new Form12());
         }
     }
 }
