@@ -57,7 +57,7 @@ namespace Tourist
                         string extension = temp[temp.Length - 1];
                         bool isImageFile = false;
                         foreach (string str in ext)
-                        { if (str == extension) { isImageFile = true; } }
+                        { if (string.Equals(str, extension, StringComparison.OrdinalIgnoreCase)) { isImageFile = true; } }
 
                         if (isImageFile == false) { MessageBox.Show("You Have to Choose an image file", "ERROR"); }
                         else

@@ -62,7 +62,7 @@ namespace Tourist.Tests
         }
 
         [Fact]
-        public void Form8_upload_says_what_is_missing_and_stores_nothing()
+        public void Form8_upload_says_what_is_missing_then_stores_an_image_named_in_capitals()
         {
             int before = new ImageTableAdapter().GetData().Rows.Count;
             using (Form8 form = new Form8())
@@ -76,8 +76,21 @@ namespace Tourist.Tests
                 Assert.Equal("No Image  ", upload());
                 StandIn.Control<PictureBox>(form, "pictureBox3").Image = new System.Drawing.Bitmap(1, 1);
                 Assert.Equal("You Have to Choose an image file", upload());
+                Assert.Equal(before, new ImageTableAdapter().GetData().Rows.Count);
+                // The file dialog is given the picture; the folder dialog is cancelled, so the copy lands in the working folder.
+                string picture = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Rome.PNG");
+                new System.Drawing.Bitmap(1, 1).Save(picture);
+                Assert.Equal(new[] { "DialogForm", "DialogForm" }, StandIn.Opened(form, StandIn.Control<Button>(form, "button4").PerformClick, dialog =>
+                {
+                    if (dialog.Text == "Browse")
+                    {
+                        dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = picture;
+                        dialog.Controls.OfType<Button>().Single(button => button.Text == "Open").PerformClick();
+                    }
+                    else dialog.Close();
+                }));
             }
-            Assert.Equal(before, new ImageTableAdapter().GetData().Rows.Count);
+            Assert.Equal(before + 1, new ImageTableAdapter().GetData().Rows.Count);
         }
 
         [Fact]

@@ -47,8 +47,9 @@ namespace Tourist.Tests
             return connectionString;
         }
 
-        // Runs action; each form or message box that it opens, but form, is noted by its message or its type, and closed.
-        public static List<string> Opened(Form form, Action action)
+        // Runs action; each form or message box that it opens, but form, is noted by its message or its type, and closed,
+        // or handed to answer.
+        public static List<string> Opened(Form form, Action action, Action<Form> answer = null)
         {
             List<Form> seen = Application.OpenForms.Cast<Form>().Concat(new[] { form }).ToList();
             List<string> opened = new List<string>();
@@ -59,7 +60,7 @@ namespace Tourist.Tests
                 {
                     seen.Add(other);
                     opened.Add((string)other.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(other) ?? other.GetType().Name);
-                    other.Close();
+                    (answer ?? (f => f.Close()))(other);
                 }
             };
             timer.Start();
