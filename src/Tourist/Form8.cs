@@ -31,19 +31,19 @@ namespace Tourist
 
         private void button4_Click(object sender, EventArgs e)
         {
-            byte[] bb = null;
+            byte[] imageBytes = null;
             string adrs = null;
            
             string[] ext=new string[]{"png", "bmp", "jpg", "gif"};
-            bool isRegistered = false;
+            bool hasError = false;
             FileStream fs1;
 
-            if (textBox5.Text == "") { MessageBox.Show("You Have to enter your email for account . GIVE A VALID EMAIL","ERROR"); isRegistered = true; }
+            if (textBox5.Text == "") { MessageBox.Show("You Have to enter your email for account . GIVE A VALID EMAIL","ERROR"); hasError = true; }
 
-            if (isRegistered == false)
+            if (hasError == false)
             {
-                if (richTextBox1.Text == "") { MessageBox.Show("Destination is empty!!   Enter Destination", "ERROR"); isRegistered = true; }
-                else if (pictureBox3.Image == null) { MessageBox.Show("No Image  ", "ERROR"); isRegistered = true; }
+                if (richTextBox1.Text == "") { MessageBox.Show("Destination is empty!!   Enter Destination", "ERROR"); hasError = true; }
+                else if (pictureBox3.Image == null) { MessageBox.Show("No Image  ", "ERROR"); hasError = true; }
                 else
                     try
                     {
@@ -51,9 +51,9 @@ namespace Tourist
                         ofd.Filter = "All Files|*.*";
                         ofd.Title = "Browse";
                         ofd.ShowDialog();
-                        string adressn = ofd.FileName;
+                        string fileName = ofd.FileName;
 
-                        string[] temp = adressn.Split('.');
+                        string[] temp = fileName.Split('.');
                         string extension = temp[temp.Length - 1];
                         bool isImageFile = false;
                         foreach (string str in ext)
@@ -71,9 +71,9 @@ namespace Tourist
 
                                     BinaryReader br = new BinaryReader(fs);
 
-                                    bb = br.ReadBytes((int)fs.Length);
+                                    imageBytes = br.ReadBytes((int)fs.Length);
 
-                                    adrs = ofd.FileName.ToString();
+                                    adrs = ofd.FileName;
 
 
 
@@ -99,9 +99,9 @@ namespace Tourist
 
                                     BinaryWriter bw = new BinaryWriter(fs1);
 
-                                    fs1.SetLength(bb.Length);
+                                    fs1.SetLength(imageBytes.Length);
 
-                                    bw.Write(bb);
+                                    bw.Write(imageBytes);
 
                                     fs1.Flush();
 
@@ -118,12 +118,12 @@ namespace Tourist
                                 ImageTableAdapter imgadp = new ImageTableAdapter();
 
                                 imgadp.FillBy(iTable, null);
-                                string bb1 = (new System.IO.FileInfo(adrs).Length) / 1000 + "k";
-                                float FloatValue = (float)Convert.ToDouble(bb1.Substring(0,(bb1.Length-1)));
+                                string volumeText = (new FileInfo(adrs).Length) / 1000 + "k";
+                                float volume = (float)Convert.ToDouble(volumeText.Substring(0,(volumeText.Length-1)));
 
-                                string ssd = Math.Round(FloatValue,3).ToString();
+                                string roundedVolume = Math.Round(volume,3).ToString();
                                 
-                                imgadp.Insert(null, null,textBox5.Text, adrs, null,Convert.ToInt32(ssd), bb);
+                                imgadp.Insert(null, null,textBox5.Text, adrs, null,Convert.ToInt32(roundedVolume), imageBytes);
 
 
 
