@@ -13,8 +13,6 @@ namespace Tourist
 
         private void Form12_Load(object sender, EventArgs e)
         {
-            DataSet1.locationDataTable lTable = new DataSet1.locationDataTable();
-            locationTableAdapter lAdapter = new locationTableAdapter();
             DataSet1.location_recommendationDataTable lrTable = new DataSet1.location_recommendationDataTable();
 
             location_recommendationTableAdapter lrAdapter = new location_recommendationTableAdapter();
@@ -44,8 +42,8 @@ namespace Tourist
         private void button3_Click(object sender, EventArgs e)
         {
             this.Close();
-            Form6 Form6 = new Form6();
-            Form6.ShowDialog();
+            Form6 f6 = new Form6();
+            f6.ShowDialog();
         }
     }
 }

@@ -17,11 +17,8 @@ namespace Tourist
 
         private void Form9_Load(object sender, EventArgs e)
         {
-            DataSet1.locationDataTable lTable = new DataSet1.locationDataTable();
-            locationTableAdapter lAdapter = new locationTableAdapter();
-            DataSet1.ImageDataTable iTable = new DataSet1.ImageDataTable();
             ImageTableAdapter iAdapter = new ImageTableAdapter();
-            iTable = iAdapter.GetData();
+            DataSet1.ImageDataTable iTable = iAdapter.GetData();
             foreach (DataSet1.ImageRow r in iTable.Rows)
                 richTextBox1.Text = r[3].ToString();
                 
