@@ -21,8 +21,6 @@ namespace Tourist
         private void button6_Click(object sender, EventArgs e)
         {
             this.Close();
-
-            this.Close();
             Form6 f6 = new Form6();
             f6.ShowDialog();
 
