@@ -368,8 +368,8 @@ namespace Tourist.DataSet1TableAdapters
             parameters[0].Value = Original_idimage;
             SetOriginal(parameters, 1, Original_idUser);
             SetOriginal(parameters, 3, Original_idLocation);
-            SetOriginal(parameters, 5, (object)Original_Name);
-            SetOriginal(parameters, 7, (object)Original_Masir);
+            SetOriginal(parameters, 5, Original_Name);
+            SetOriginal(parameters, 7, Original_Masir);
             SetOriginal(parameters, 9, Original_Size);
             SetOriginal(parameters, 11, Original_Volume);
             return ExecuteNonQuery(Adapter.DeleteCommand);
@@ -383,11 +383,11 @@ namespace Tourist.DataSet1TableAdapters
             SqlParameterCollection parameters = Adapter.InsertCommand.Parameters;
             parameters[0].Value = ToDbValue(idUser);
             parameters[1].Value = ToDbValue(idLocation);
-            parameters[2].Value = ToDbValue((object)Name);
-            parameters[3].Value = ToDbValue((object)Masir);
+            parameters[2].Value = ToDbValue(Name);
+            parameters[3].Value = ToDbValue(Masir);
             parameters[4].Value = ToDbValue(Size);
             parameters[5].Value = ToDbValue(Volume);
-            parameters[6].Value = ToDbValue((object)img);
+            parameters[6].Value = ToDbValue(img);
             return ExecuteNonQuery(Adapter.InsertCommand);
         }
 
@@ -399,16 +399,16 @@ namespace Tourist.DataSet1TableAdapters
             SqlParameterCollection parameters = Adapter.UpdateCommand.Parameters;
             parameters[0].Value = ToDbValue(idUser);
             parameters[1].Value = ToDbValue(idLocation);
-            parameters[2].Value = ToDbValue((object)Name);
-            parameters[3].Value = ToDbValue((object)Masir);
+            parameters[2].Value = ToDbValue(Name);
+            parameters[3].Value = ToDbValue(Masir);
             parameters[4].Value = ToDbValue(Size);
             parameters[5].Value = ToDbValue(Volume);
-            parameters[6].Value = ToDbValue((object)img);
+            parameters[6].Value = ToDbValue(img);
             parameters[7].Value = Original_idimage;
             SetOriginal(parameters, 8, Original_idUser);
             SetOriginal(parameters, 10, Original_idLocation);
-            SetOriginal(parameters, 12, (object)Original_Name);
-            SetOriginal(parameters, 14, (object)Original_Masir);
+            SetOriginal(parameters, 12, Original_Name);
+            SetOriginal(parameters, 14, Original_Masir);
             SetOriginal(parameters, 16, Original_Size);
             SetOriginal(parameters, 18, Original_Volume);
             parameters[20].Value = idimage;
